@@ -15,6 +15,7 @@ using Libronix.Utility.Logging;
 using Logos.Documents.Contracts.ResourceLists;
 using ResourceList = Torbevex.PassageListsApi.v1.ResourceList;
 using ResourceListKind = Torbevex.PassageListsApi.v1.ResourceListKind;
+using PassageListItemKind = Libronix.DigitalLibrary.Documents.PassageList.PassageListItemKind;
 
 namespace Shared.Api
 {

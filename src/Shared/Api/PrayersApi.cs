@@ -8,6 +8,7 @@ using Facility.Core;
 using Libronix.DigitalLibrary.Documents;
 using Libronix.DigitalLibrary.Documents.PrayerList;
 using Libronix.Utility;
+using PrayerStatus = Torbevex.PrayersApi.v1.PrayerStatus;
 
 namespace Shared.Api {
     /// <summary>

@@ -40,6 +40,8 @@ using SermonFieldAutoCompleteKind = Logos.SermonWriterApi.SermonFieldAutoComplet
 using GetSermonDocumentsRequestDto = Torbevex.SermonsApi.v1.GetSermonDocumentsRequestDto;
 using GetSermonDocumentsResponseDto = Torbevex.SermonsApi.v1.GetSermonDocumentsResponseDto;
 using SermonDocumentsSort = Libronix.DigitalLibrary.Documents.Sermon.Dtos.SermonDocumentsSort;
+using SermonPassageOptionsDto = Torbevex.SermonsApi.v1.SermonPassageOptionsDto;
+using SermonReferenceDto = Torbevex.SermonsApi.v1.SermonReferenceDto;
 
 namespace Shared.Api
 {

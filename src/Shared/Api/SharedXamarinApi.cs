@@ -21,18 +21,18 @@ namespace Shared.Api
 			var lazyMobileReaderAppApi = new Lazy<MobileReaderAppApi>(() => MobileReaderAppApi.Shared);
 			// Every service shares the one MobileReaderAppApi instance, which is resolved only
 			// when the first service that needs it is created.
-			var lazyDocumentSharingApi = new Lazy<DocumentSharingApi.v1.DocumentSharingApi>(() => new DocumentSharingApi.v1.DocumentSharingApi(lazyMobileReaderAppApi.Value.DocumentSharingClient));
-			var lazyPassageListsApi = new Lazy<PassageListsApi.v1.PassageListsApi>(() => new PassageListsApi.v1.PassageListsApi(lazyMobileReaderAppApi.Value.DocumentManager));
-			var lazyPrayersApi = new Lazy<PrayersApi.v1.PrayersApi>(() => new PrayersApi.v1.PrayersApi(lazyMobileReaderAppApi.Value.DocumentManager));
+			var lazyDocumentSharingApi = new Lazy<DocumentSharingApi>(() => new DocumentSharingApi(lazyMobileReaderAppApi.Value.DocumentSharingClient));
+			var lazyPassageListsApi = new Lazy<PassageListsApi>(() => new PassageListsApi(lazyMobileReaderAppApi.Value.DocumentManager));
+			var lazyPrayersApi = new Lazy<PrayersApi>(() => new PrayersApi(lazyMobileReaderAppApi.Value.DocumentManager));
 			// Only the sermons service receives the native bridge itself, alongside the shared app
 			// objects.
-			var lazySermonsApi = new Lazy<ISermonsApi>(() => new SermonsApi.v1.SermonsApi(lazyMobileReaderAppApi.Value.DocumentManager, lazyMobileReaderAppApi.Value.ReferenceMapper, lazyMobileReaderAppApi.Value.LibraryCatalog, xamarinApiNative, lazyMobileReaderAppApi.Value.SermonWriterClient));
+			var lazySermonsApi = new Lazy<ISermonsApi>(() => new SermonsApi(lazyMobileReaderAppApi.Value.DocumentManager, lazyMobileReaderAppApi.Value.ReferenceMapper, lazyMobileReaderAppApi.Value.LibraryCatalog, xamarinApiNative, lazyMobileReaderAppApi.Value.SermonWriterClient));
 
 			// callers
 			RegisterApi("DocumentSharingApi", () => new DocumentSharingApiCaller(lazyDocumentSharingApi.Value));
 			// Unlike the others, this caller builds its service directly rather than through a
 			// shared lazy value.
-			RegisterApi("MobileReaderApi", () => new MobileReaderApiCaller(new MobileReaderApi.v1.MobileReaderApi()));
+			RegisterApi("MobileReaderApi", () => new MobileReaderApiCaller(new MobileReaderApi()));
 			RegisterApi("PassageListsApi", () => new PassageListsApiCaller(lazyPassageListsApi.Value));
 			RegisterApi("PrayersApi", () => new PrayersApiCaller(lazyPrayersApi.Value));
 			RegisterApi("SermonsApi", () => new SermonsApiCaller(lazySermonsApi.Value));
