@@ -424,7 +424,7 @@ namespace Shared.Api {
                 } else {
                     // Any month option other than the two handled ones throws, which fails the
                     // whole list mapping for every caller that lists this document.
-                    throw new ArgumentException($"Invalid PrayerFrequencyLimiterMonthOption {PrayerFrequencyMonthOption.DayNumber}", "Option");
+                    throw new ArgumentException($"Invalid PrayerFrequencyLimiterMonthOption {limiterMonth.Option}", "Option");
                 }
                 limiterDto.Month = limiterMonthDto;
                 limiterDto.RecurrenceInterval = limiterMonth.RecurrenceInterval;
@@ -497,8 +497,8 @@ namespace Shared.Api {
 
                 } else {
                     // This is reached when Month.Option is null or unrecognized. The message
-                    // always names DayNumber regardless of the actual value.
-                    throw new ArgumentException($"Invalid PrayerFrequencyMonthOption {PrayerFrequencyMonthOption.DayNumber}", "Option");
+                    // names the rejected value.
+                    throw new ArgumentException($"Invalid PrayerFrequencyMonthOption {dto.Month.Option}", "Option");
                 }
                 limiter = limiterMonth;
                 limiter.RecurrenceInterval = dto.RecurrenceInterval ?? 1;
