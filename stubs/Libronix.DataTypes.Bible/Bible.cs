@@ -168,8 +168,8 @@ namespace Libronix.DataTypes.Bible
 		/// <summary>The whole text as one English reference, or null when it isn't one.</summary>
 		public DataTypeReference ParseReference(string text)
 		{
-			var match = s_referencePattern.Match(text?.Trim() ?? "");
-			return match.Success && match.Length == text.Trim().Length ? TryCreate(match) : null;
+			var match = s_wholeReferencePattern.Match(text ?? "");
+			return match.Success ? TryCreate(match) : null;
 		}
 
 		internal static BibleReference TryCreate(Match match)
@@ -212,7 +212,10 @@ namespace Libronix.DataTypes.Bible
 
 		private static readonly Dictionary<string, int> s_books = CreateBookNames();
 
-		internal static readonly Regex s_referencePattern = new Regex(@"\b((?:[123]\s?)?[A-Za-z]+\.?)\s*(\d+)(?::(\d+))?(?:\s*[-\u2013]\s*(\d+)(?::(\d+))?)?", RegexOptions.CultureInvariant);
+		// In free text a book name stands apart from its chapter ("John 3:16"); a whole text may also run them together ("Jn3:16").
+		internal static readonly Regex s_referencePattern = new Regex(@"\b((?:[123]\s?)?[A-Za-z]+\.?)\s+" + c_chapterAndVerse, RegexOptions.CultureInvariant);
+		private static readonly Regex s_wholeReferencePattern = new Regex(@"^\s*((?:[123]\s?)?[A-Za-z]+\.?)\s*" + c_chapterAndVerse + @"\s*$", RegexOptions.CultureInvariant);
+		private const string c_chapterAndVerse = @"(\d+)(?::(\d+))?(?:\s*[-\u2013]\s*(\d+)(?::(\d+))?)?";
 	}
 
 	public sealed class ParsedReference

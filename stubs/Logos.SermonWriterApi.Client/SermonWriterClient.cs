@@ -56,7 +56,7 @@ namespace Logos.SermonWriterApi.Client
 			{
 				if (documentId == null || !m_state.Sermons.Contains(documentId))
 					return Task.FromResult(ServiceResponse<DuplicatedSermon>.Failed(404, "Sermon not found: " + documentId));
-				var id = Guid.NewGuid().ToString();
+				var id = "Document:Sermon:" + Guid.NewGuid().ToString("N");
 				m_state.Sermons.Add(id);
 				return Task.FromResult(ServiceResponse<DuplicatedSermon>.Ok(new DuplicatedSermon { Id = id }));
 			}

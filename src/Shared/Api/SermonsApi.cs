@@ -198,6 +198,7 @@ namespace Shared.Api
 			if (shouldUpdateContent)
 			{
 				sermonDocument.SetContent(content, showIncrementWarning: true);
+				sermonDocument.Save();
 				content = sermonDocument.GetContent();
 			}
 
