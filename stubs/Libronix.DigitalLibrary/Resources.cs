@@ -44,7 +44,5 @@ namespace Libronix.DigitalLibrary
 		public ResourceFieldSet(params ResourceField[] fields) => Fields = fields.Distinct().ToList();
 
 		public IReadOnlyList<ResourceField> Fields { get; }
-
-		public bool Contains(ResourceField field) => Fields.Contains(field);
 	}
 }

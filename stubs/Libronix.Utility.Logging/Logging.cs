@@ -40,15 +40,9 @@ namespace Libronix.Utility.Logging
 
 		public string Name { get; }
 
-		public void Debug(string message, params object[] args) => Write(LogLevel.Debug, null, message, args);
-
 		public void Info(string message, params object[] args) => Write(LogLevel.Info, null, message, args);
 
-		public void Warn(string message, params object[] args) => Write(LogLevel.Warning, null, message, args);
-
 		public void Warn(Exception exception, string message, params object[] args) => Write(LogLevel.Warning, exception, message, args);
-
-		public void Error(string message, params object[] args) => Write(LogLevel.Error, null, message, args);
 
 		public void Error(Exception exception, string message, params object[] args) => Write(LogLevel.Error, exception, message, args);
 

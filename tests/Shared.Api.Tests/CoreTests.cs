@@ -40,8 +40,8 @@ namespace Shared.Api.Tests
 			var host = new TestHost(LogLevel.Warning);
 			var logger = LogManager.GetLogger("T");
 			logger.Info("hidden");
-			logger.Warn("braces {0} stay");
-			logger.Error("value {0}", 42);
+			logger.Warn(null, "braces {0} stay");
+			logger.Error(null, "value {0}", 42);
 			Assert.Equal(new[] { "T: braces {0} stay", "T: value 42" }, host.Log.Entries.Select(x => x.Message));
 		}
 	}
