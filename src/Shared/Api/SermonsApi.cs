@@ -426,7 +426,7 @@ namespace Shared.Api
 
 				// The marker is recorded before CreateOrUpdate so the change notifications raised
 				// for this document find it.
-				m_ourEditedDocuments[documentInfoDto.ExternalId] = 0;
+				m_ourEditedDocuments[new Guid(documentInfoDto.ExternalId).ToLowerNoDashString()] = 0;
 				// A null title falls back to the document kind's default new-document title.
 				m_documentManager.CreateOrUpdate(SermonDocument.DocumentKind, id, documentInfoDto.Title ?? SermonDocument.DocumentKind.NewDocumentTitle);
 				var document = m_documentManager.TryOpenDocument<SermonDocument>(id);
@@ -480,7 +480,7 @@ namespace Shared.Api
 					{
 						// Marked before deleting so the resulting change notification is
 						// recognised as coming from this API.
-						m_ourEditedDocuments[update.Id] = 0;
+						m_ourEditedDocuments[new Guid(update.Id).ToLowerNoDashString()] = 0;
 						m_documentManager.DeleteDocument(document.Info);
 						// A null document in the response tells the caller this external id was
 						// deleted rather than updated.
@@ -548,7 +548,7 @@ namespace Shared.Api
 					}
 
 					// don't resend changes from our plugin
-					m_ourEditedDocuments[update.Id] = 0;
+					m_ourEditedDocuments[new Guid(update.Id).ToLowerNoDashString()] = 0;
 					{
 						var content = await MapperUtility.Map(documentDto.Content);
 						document.SetContent(content);
