@@ -155,12 +155,20 @@ namespace Libronix.DataTypes.Bible
 		public BibleReferenceFormatInfo CurrentCultureFormatInfo { get; } = new BibleReferenceFormatInfo();
 
 		/// <summary>Every reference in English text, such as "John 3:16-18" or "Rom 8:28", with where it stands.</summary>
-		public IEnumerable<ParsedReference> ScanForReferences(Culture culture, string text) =>
-			BibleReferenceFormatInfo.s_referencePattern.Matches(text ?? "").Cast<Match>()
-				.Select(match => (match, reference: BibleReferenceFormatInfo.TryCreate(match)))
-				.Where(x => x.reference != null)
-				.Select(x => new ParsedReference(x.reference, x.match.Index, x.match.Length))
-				.ToList();
+		public IEnumerable<ParsedReference> ScanForReferences(Culture culture, string text)
+		{
+			// A match that isn't a reference ("and 2" in "and 2 Timothy 3:16") gives way to one starting after it.
+			var references = new List<ParsedReference>();
+			text ??= "";
+			for (var match = BibleReferenceFormatInfo.s_referencePattern.Match(text); match.Success;)
+			{
+				var reference = BibleReferenceFormatInfo.TryCreate(match);
+				if (reference != null)
+					references.Add(new ParsedReference(reference, match.Index, match.Length));
+				match = BibleReferenceFormatInfo.s_referencePattern.Match(text, reference != null ? match.Index + match.Length : match.Index + 1);
+			}
+			return references;
+		}
 	}
 
 	public sealed class BibleReferenceFormatInfo
@@ -205,7 +213,7 @@ namespace Libronix.DataTypes.Bible
 			}
 			foreach (var prefix in prefixes.Where(x => x.Value.Count == 1 && !names.ContainsKey(x.Key)))
 				names.Add(prefix.Key, prefix.Value[0]);
-			foreach (var (alias, book) in new[] { ("Psalm", 19), ("Mt", 40), ("Mk", 41), ("Lk", 42), ("Jn", 43), ("Rm", 45) })
+			foreach (var (alias, book) in new[] { ("Psalm", 19), ("Song", 22), ("Mt", 40), ("Mk", 41), ("Lk", 42), ("Jn", 43), ("Rm", 45), ("Phil", 50), ("Phlm", 57) })
 				names[alias] = book;
 			return names;
 		}

@@ -152,8 +152,8 @@ namespace Shared.Api.Tests
 		[Fact]
 		public void ScanFindsReferencesInTextOrTheWholeTextAsOne()
 		{
-			var references = Sermons("scanForReferences", new { text = "see John 3:16-18 and Rom 8:28" })["references"];
-			Assert.Equal(new[] { "bible.43.3.16-43.3.18@4+12", "bible.45.8.28@21+8" }, references.Select(x => $"{x["reference"]["raw"]}@{x["offset"]}+{x["length"]}"));
+			var references = Sermons("scanForReferences", new { text = "see John 3:16-18 and Rom 8:28 and 2 Tim 3:16, not John 99" })["references"];
+			Assert.Equal(new[] { "bible.43.3.16-43.3.18@4+12", "bible.45.8.28@21+8", "bible.55.3.16@34+10" }, references.Select(x => $"{x["reference"]["raw"]}@{x["offset"]}+{x["length"]}"));
 			Assert.Equal("John 3:16\u201318", (string) references[0]["reference"]["text"]);
 			var whole = Sermons("scanForReferences", new { text = "Jn3:16" })["references"].Single();
 			Assert.Equal("bible.43.3.16@0+6", $"{whole["reference"]["raw"]}@{whole["offset"]}+{whole["length"]}");
