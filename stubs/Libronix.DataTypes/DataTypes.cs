@@ -16,8 +16,6 @@ namespace Libronix.DataTypes
 	{
 		/// <summary>The raw saved form, such as "bible.43.3.16".</summary>
 		public abstract string SaveToString();
-
-		public override string ToString() => SaveToString();
 	}
 
 	public enum DataTypeRenderStyle

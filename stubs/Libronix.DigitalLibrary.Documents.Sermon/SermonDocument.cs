@@ -14,7 +14,7 @@ namespace Libronix.DigitalLibrary.Documents.Sermon
 		{
 		}
 
-		public static DocumentKind DocumentKind { get; } = new DocumentKind("Sermon", "Untitled Sermon", info => new SermonDocument(info), manager => new SermonManager(manager));
+		public static DocumentKind DocumentKind { get; } = new DocumentKind("Sermon", "Untitled Sermon", info => new SermonDocument(info), manager => new SermonManager());
 
 		/// <summary>The date a sermon publishes on by default: the coming Sunday.</summary>
 		public static DateTime? GetDefaultAutoPublishDate()
@@ -52,9 +52,5 @@ namespace Libronix.DigitalLibrary.Documents.Sermon
 	/// <summary>The kind manager of sermons.</summary>
 	public sealed class SermonManager : DocumentKindManager
 	{
-		public SermonManager(DocumentManager documentManager)
-			: base(documentManager, SermonDocument.DocumentKind)
-		{
-		}
 	}
 }

@@ -121,7 +121,7 @@ namespace Libronix.DigitalLibrary.Documents
 			Name = name;
 			NewDocumentTitle = newDocumentTitle;
 			m_createDocument = createDocument;
-			m_createManager = createManager ?? (manager => new DocumentKindManager(manager, this));
+			m_createManager = createManager ?? (manager => new DocumentKindManager());
 		}
 
 		public string Name { get; }
@@ -139,15 +139,6 @@ namespace Libronix.DigitalLibrary.Documents
 	/// <summary>The manager of one document kind.</summary>
 	public class DocumentKindManager
 	{
-		public DocumentKindManager(DocumentManager documentManager, DocumentKind kind)
-		{
-			DocumentManager = documentManager;
-			Kind = kind;
-		}
-
-		public DocumentManager DocumentManager { get; }
-
-		public DocumentKind Kind { get; }
 	}
 
 	public sealed class DocumentInfo
