@@ -30,9 +30,9 @@ namespace Libronix.DataTypes
 		public static bool EqualWithConversion(this DataTypeReference reference, DataTypeReference other) =>
 			reference != null && other != null && reference.SaveToString() == other.SaveToString();
 
-		/// <summary>English display text, such as "John 3:16–18"; empty for a null reference.</summary>
+		/// <summary>English display text, such as "John 3:16–18".</summary>
 		public static string RenderCurrentCulture(this DataTypeReference reference, DataTypeRenderStyle style = DataTypeRenderStyle.Default) =>
-			(reference as BibleReference)?.Render() ?? "";
+			((BibleReference) reference).Render();
 	}
 
 	public static class DataTypeUtility

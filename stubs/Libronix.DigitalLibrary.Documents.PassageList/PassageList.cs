@@ -25,7 +25,7 @@ namespace Libronix.DigitalLibrary.Documents.PassageList
 		public int PassageCount => Items.Count(x => x.Kind == PassageListItemKind.Reference);
 
 		/// <summary>Appends the items at the end, skipping nulls.</summary>
-		public void AddItems(IEnumerable<PassageListItem> items) => Items.AddRange(items.Where(x => x != null).ToList());
+		public void AddItems(IEnumerable<PassageListItem> items) => Items.AddRange(items.ToList());
 
 		/// <summary>Removes the items at the indexes; a repeated index removes its item once.</summary>
 		public void RemoveItemsAt(IEnumerable<int> indexes)

@@ -22,9 +22,10 @@ namespace Shared.Api.Tests
 		[Fact]
 		public void CreateGroupsItemsUnderHeadings()
 		{
-			var list = Create(new { title = "Advent", items = new[] { Group(null, "bible.43.3.16", "bible.1.1.1"), Group("Psalms", "bible.19.23", "garbage") } });
-			Assert.Equal(new[] { null, "Psalms" }, list["groups"].Select(x => (string) x["title"]));
-			Assert.Equal(new[] { new[] { "bible.43.3.16", "bible.1.1.1" }, new[] { "bible.19.23" } }, References(list));
+			var list = Create(new { title = "Advent", items = new object[] { Group(null, "bible.43.3.16", "bible.1.1.1"), Group("Psalms", "bible.19.23", "garbage"), new { title = "Later" } } });
+			Assert.Equal(new[] { null, "Psalms", "Later" }, list["groups"].Select(x => (string) x["title"]));
+			Assert.Equal(new[] { new[] { "bible.43.3.16", "bible.1.1.1" }, new[] { "bible.19.23" }, new string[0] }, References(list));
+			Assert.Equal(References(list), References(Get((string) list["id"])));
 			Assert.Equal(3, (int) list["passageCount"]);
 		}
 

@@ -48,9 +48,10 @@ namespace Shared.Api.Tests
 		}
 
 		[Fact]
-		public void RichTextHeaderNeedsAuthorChurchOrAudiences()
+		public void RichTextHeaderWritesEachPartThatIsSet()
 		{
-			Assert.Equal(new[] { "body" }, Runs(RichText(new { info = new { series = "Alone" }, blocks = new[] { Block("normal", "body") } })));
+			Assert.Equal(new[] { "body" }, Runs(RichText(new { info = new { }, blocks = new[] { Block("normal", "body") } })));
+			Assert.Equal(new[] { "Alone", " / ", "love; hope", "\u00a0", "body" }, Runs(RichText(new { info = new { series = "Alone", tagsInfo = new { topicTags = new[] { new { raw = "love" }, new { raw = "hope" } } } }, blocks = new[] { Block("normal", "body") } })));
 
 			var richText = RichText(new
 			{
@@ -88,6 +89,7 @@ namespace Shared.Api.Tests
 			Assert.Equal("#FFFF00", (string) runs[2].Attribute("BackgroundColor"));
 			Assert.Equal("18", (string) runs[2].Attribute("FontSize"));
 			Assert.Equal("#E7FAED", (string) richText.Elements("Paragraph").First().Attribute("BackgroundColor"));
+			Assert.Equal(richText.Elements("Paragraph").Count(), richText.Elements("EndElement").Count());
 		}
 
 		[Fact]

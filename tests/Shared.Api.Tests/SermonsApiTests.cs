@@ -93,11 +93,13 @@ namespace Shared.Api.Tests
 		{
 			Create("Taken", new { info = new { } });
 			var id = Create("Mine", new { info = new { }, blocks = new[] { Text("old") } });
-			Sermons("setSermonContent", new { id, content = new { blocks = new[] { Text("new") } } });
+			Sermons("setSermonContent", new { id, content = new { blocks = new[] { new { kind = "normal", content = new[] { new { text = "new", reference = new { raw = "note.7", text = "Note 7" } } } } } } });
 			Sermons("setSermonTitle", new { id, title = "Taken" });
 			var sermon = Get(id);
 			Assert.Equal("Taken (2)", (string) sermon["title"]);
-			Assert.Equal("new", (string) sermon["content"]["blocks"].Single()["content"][0]["text"]);
+			var item = sermon["content"]["blocks"].Single()["content"][0];
+			Assert.Equal("new", (string) item["text"]);
+			Assert.Equal("Note 7", (string) item["reference"]["text"]);
 		}
 
 		[Fact]
@@ -171,6 +173,7 @@ namespace Shared.Api.Tests
 			var chapter = Sermons("getTextForReference", new { reference = "bible.19.23", resource = new { id = "bible-kjv" }, options = new { } })["text"];
 			Assert.Equal("Psalms 23", (string) chapter["reference"]["text"]);
 			Assert.EndsWith("for his name's sake. ", (string) chapter["content"].Single()["text"]);
+			Assert.Empty(Sermons("getTextForReference", new { reference = "nonsense", resource = new { id = "bible-kjv" }, options = new { } })["text"]["content"]);
 		}
 
 		[Fact]

@@ -285,8 +285,8 @@ namespace Shared.Api
 				result.Providers = composite.Providers.Select(MapResourceList).ToReadOnlyCollection();
 				// Composite ids are the concatenation of each child provider's ids in provider
 				// order. For example, children holding [a] and [b, c] give [a, b, c]. A child
-				// whose kind sets no ids contributes null to SelectMany.
-				result.ResourceIds = result.Providers.SelectMany(x => x.ResourceIds).ToReadOnlyCollection();
+				// whose kind sets no ids contributes none.
+				result.ResourceIds = result.Providers.SelectMany(x => x.ResourceIds.EmptyIfNull()).ToReadOnlyCollection();
 				break;
 			case ResourceListKind.GroupedText:
 				var groupedText = ((GroupedTextResourceList) resourceList);
@@ -408,11 +408,10 @@ namespace Shared.Api
 					yield return PassageListItem.CreateFromHeadingText(group.Title);
 			}
 
-			// Yields null for a reference that fails to parse; the SelectMany caller in
-			// CreatePassageListAsync passes these nulls straight to AddItems.
-			foreach (var item in group.Items)
+			// A reference that fails to parse is skipped, as in the other overload.
+			foreach (var item in group.Items.EmptyIfNull().Select(x => MapToPassageListItem(x)).WhereNotNull())
 			{
-				yield return MapToPassageListItem(item);
+				yield return item;
 			}
 		}
 

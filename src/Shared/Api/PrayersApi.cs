@@ -38,9 +38,9 @@ namespace Shared.Api {
             if (prayerListDocInfo == null)
                 return ServiceResult.Failure<GetPrayerListResponseDto>(ServiceErrors.CreateNotFound($"Failed to find prayer list document: {request.Id}"));
 
-            // There is no null check after Open, unlike GenerateUniqueTitleAsync. A document that
-            // fails to open throws in the mapping below.
             var prayerListDoc = (PrayerListDocument)prayerListDocInfo.Open();
+            if (prayerListDoc == null)
+                return ServiceResult.Failure<GetPrayerListResponseDto>(ServiceErrors.CreateInternalError($"Failed to open prayer list document: {request.Id}"));
             return ServiceResult.Success(new GetPrayerListResponseDto {
                 PrayerList = MapToPrayerListDto(prayerListDocInfo.DocumentId, prayerListDocInfo.Title, prayerListDoc.GroupId, prayerListDocInfo.LastModified, prayerListDoc.PrayerList)
             });
@@ -201,9 +201,8 @@ namespace Shared.Api {
 
             lock (s_lock) {
 
-                // Parsing happens inside the lock, so a malformed Prayer.Id throws here rather
-                // than returning an invalid-request result.
-                var prayerId = new Guid(request.Prayer.Id);
+                if (!Guid.TryParse(request.Prayer.Id, out var prayerId))
+                    return ServiceResult.Failure<UpdatePrayerResponseDto>(ServiceErrors.CreateInvalidRequest("Prayer.Id must be a GUID in UpdatePrayerRequestDto"));
                 var prayerListDocInfo = m_documentManager.GetDocumentInfo(request.PrayerListId);
                 if (prayerListDocInfo == null)
                     return ServiceResult.Failure<UpdatePrayerResponseDto>(ServiceErrors.CreateNotFound($"Failed to find prayer list document: {request.PrayerListId}"));
@@ -270,7 +269,8 @@ namespace Shared.Api {
 
             // Execute
 
-            var prayerId = new Guid(request.Prayer.Id);
+            if (!Guid.TryParse(request.Prayer.Id, out var prayerId))
+                return ServiceResult.Failure<DeletePrayerResponseDto>(ServiceErrors.CreateInvalidRequest("Prayer.Id must be a GUID in DeletePrayerRequestDto"));
             var prayerListDocInfo = m_documentManager.GetDocumentInfo(request.PrayerListId);
             if (prayerListDocInfo == null)
                 return ServiceResult.Failure<DeletePrayerResponseDto>(ServiceErrors.CreateNotFound($"Failed to find prayer list document: {request.PrayerListId}"));

@@ -312,7 +312,7 @@ namespace Shared.Api
 				Reference = new SermonReferenceDto
 				{
 					Raw = request.Reference,
-					Text = reference.RenderCurrentCulture()
+					Text = reference?.RenderCurrentCulture()
 				},
 				Resource = request.Resource,
 				Content = content,

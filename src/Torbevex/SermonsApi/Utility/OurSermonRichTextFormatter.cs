@@ -35,8 +35,8 @@ namespace Torbevex.SermonsApi.Utility
 			var author = meta.Author?.Name;
 			var church = meta.Church?.Title;
 			var audiences = ListUtility.EmptyIfNull(meta.Audiences);
-			// The whole header, including the gray rule, is written only when author, church or
-			// audiences exist; series, tags, description and notes alone produce no header.
+			// The header has a paragraph each for author, church and audiences, for series and tags,
+			// for the description and for the notes; the gray rule follows when any was written.
 			if ((!string.IsNullOrWhiteSpace(author)) || (!string.IsNullOrWhiteSpace(church)) || (audiences.Count != 0))
 			{
 				using (RichTextUtility.AddScopedElement(result, new RichTextParagraph { Margin = s_baseFrameThickness, FontSize = c_baseFontSize }))
@@ -66,65 +66,73 @@ namespace Torbevex.SermonsApi.Utility
 						}
 					}
 				}
+			}
 
-				var series = meta.Series;
-				var topicTags = ListUtility.EmptyIfNull(meta.TagsInfo?.TopicTags);
-				var referenceTags = ListUtility.EmptyIfNull(meta.TagsInfo?.ReferenceTags);
-				if ((!string.IsNullOrWhiteSpace(series)) || (topicTags.Count != 0) || (referenceTags.Count != 0))
+			var series = meta.Series;
+			var topicTags = ListUtility.EmptyIfNull(meta.TagsInfo?.TopicTags);
+			var referenceTags = ListUtility.EmptyIfNull(meta.TagsInfo?.ReferenceTags);
+			if ((!string.IsNullOrWhiteSpace(series)) || (topicTags.Count != 0) || (referenceTags.Count != 0))
+			{
+				using (RichTextUtility.AddScopedElement(result, new RichTextParagraph { Margin = s_baseFrameThickness, FontSize = c_baseFontSize }))
 				{
-					using (RichTextUtility.AddScopedElement(result, new RichTextParagraph { Margin = s_baseFrameThickness, FontSize = c_baseFontSize }))
+					bool wroteSeriesOrTopics = false;
+					if (!string.IsNullOrWhiteSpace(series))
 					{
-						bool wroteSeriesOrTopics = false;
-						if (!string.IsNullOrWhiteSpace(series))
+						result.Add(new RichTextRun { Text = series });
+						wroteSeriesOrTopics = true;
+					}
+					if (topicTags.Count != 0)
+					{
+						if (wroteSeriesOrTopics)
+							result.Add(new RichTextRun { Text = " / " });
+						result.Add(new RichTextRun { Text = string.Join("; ", topicTags.Select(x => x.Text)) });
+						wroteSeriesOrTopics = true;
+					}
+					if (referenceTags.Count != 0)
+					{
+						if (wroteSeriesOrTopics)
+							result.Add(new RichTextRun { Text = " / " });
+						for (int i = 0; i < referenceTags.Count; i++)
 						{
-							result.Add(new RichTextRun { Text = series });
-							wroteSeriesOrTopics = true;
-						}
-						// Topic tags count toward showing this paragraph but only series and
-						// reference tags are written into it.
-						if (referenceTags.Count != 0)
-						{
-							if (wroteSeriesOrTopics)
-								result.Add(new RichTextRun { Text = " / " });
-							for (int i = 0; i < referenceTags.Count; i++)
-							{
-								if (i != 0)
-									result.Add(new RichTextRun { Text = "; " });
-								// References that fail to parse still show their text, just
-								// without a link.
-								var reference = DataTypeUtility.TryLoadReference(referenceTags[i].Raw);
-								if (reference != null)
-									result.AddRange(RenderRichTextLink(referenceTags[i].Text, reference));
-								else
-									result.Add(new RichTextRun { Text = referenceTags[i].Text });
-							}
+							if (i != 0)
+								result.Add(new RichTextRun { Text = "; " });
+							// References that fail to parse still show their text, just
+							// without a link.
+							var reference = DataTypeUtility.TryLoadReference(referenceTags[i].Raw);
+							if (reference != null)
+								result.AddRange(RenderRichTextLink(referenceTags[i].Text, reference));
+							else
+								result.Add(new RichTextRun { Text = referenceTags[i].Text });
 						}
 					}
 				}
+			}
 
-				var description = meta.Description;
-				// Description and notes are skipped when every block is empty, not only when the
-				// list is null or empty.
-				if (ListUtility.EmptyIfNull(description).SelectMany(x => x.Content).Any())
+			var description = meta.Description;
+			// Description and notes are skipped when every block is empty, not only when the
+			// list is null or empty.
+			if (ListUtility.EmptyIfNull(description).SelectMany(x => x.Content).Any())
+			{
+				using (RichTextUtility.AddScopedElement(result, new RichTextSection { Margin = s_baseFrameThickness, FontSize = c_baseFontSize }))
+					result.AddRange(SermonBlockUtility.ConvertBlocksToRichText(description));
+			}
+
+			var notes = meta.Notes;
+			if (ListUtility.EmptyIfNull(notes).SelectMany(x => x.Content).Any())
+			{
+				using (RichTextUtility.AddScopedElement(result, new RichTextSection { Margin = s_baseFrameThickness, FontSize = c_baseFontSize }))
 				{
-					using (RichTextUtility.AddScopedElement(result, new RichTextSection { Margin = s_baseFrameThickness, FontSize = c_baseFontSize }))
-						result.AddRange(SermonBlockUtility.ConvertBlocksToRichText(description));
+					// The notes heading is a separate gray paragraph closed before the note
+					// blocks follow.
+					result.Add(new RichTextParagraph { FontColor = Color32.FromRgb(160, 160, 160) });
+					result.Add(new RichTextRun { Text = OurResources.SermonNotesHeading });
+					result.Add(new RichTextEndElement());
+					result.AddRange(SermonBlockUtility.ConvertBlocksToRichText(notes));
 				}
+			}
 
-				var notes = meta.Notes;
-				if (ListUtility.EmptyIfNull(notes).SelectMany(x => x.Content).Any())
-				{
-					using (RichTextUtility.AddScopedElement(result, new RichTextSection { Margin = s_baseFrameThickness, FontSize = c_baseFontSize }))
-					{
-						// The notes heading is a separate gray paragraph closed before the note
-						// blocks follow.
-						result.Add(new RichTextParagraph { FontColor = Color32.FromRgb(160, 160, 160) });
-						result.Add(new RichTextRun { Text = OurResources.SermonNotesHeading });
-						result.Add(new RichTextEndElement());
-						result.AddRange(SermonBlockUtility.ConvertBlocksToRichText(notes));
-					}
-				}
-
+			if (result.Count != 0)
+			{
 				// separate the header from the body with a gray rule
 				using (RichTextUtility.AddScopedElement(result, new RichTextParagraph
 				{
@@ -314,7 +322,10 @@ namespace Torbevex.SermonsApi.Utility
 					}
 
 					if (question || handout)
+					{
 						result.Add(new RichTextParagraph { FontSize = (condensed ? 1 : 1.0) });
+						result.Add(new RichTextEndElement());
+					}
 				}
 			}
 

@@ -306,7 +306,7 @@ namespace Shared.Api.Resources.Sermons.Utility {
 			};
 
 		private static Logos.SermonWriterApi.Client.Dtos.SermonReferenceDto Map(this SermonReferenceDto dto)
-			=> new Logos.SermonWriterApi.Client.Dtos.SermonReferenceDto { Raw = dto.Raw };
+			=> new Logos.SermonWriterApi.Client.Dtos.SermonReferenceDto { Raw = dto.Raw, Text = dto.Text };
 
 		private static Logos.SermonWriterApi.Client.Dtos.SermonResourceDto Map(this SermonResourceDto dto)
 			=> new Logos.SermonWriterApi.Client.Dtos.SermonResourceDto {
