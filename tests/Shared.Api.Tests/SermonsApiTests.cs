@@ -170,7 +170,7 @@ namespace Shared.Api.Tests
 			Assert.DoesNotContain("2 ", Text(false).Substring(0, 60));
 			Assert.StartsWith("1 In the beginning", Text(true));
 			Assert.Contains("earth. 2 And the earth", Text(true));
-			var chapter = Sermons("getTextForReference", new { reference = "bible.19.23", resource = new { id = "bible-kjv" }, options = new { } })["text"];
+			var chapter = Sermons("getTextForReference", new { reference = "bible.19.23", resource = new { id = "bible-kjv" } })["text"];
 			Assert.Equal("Psalms 23", (string) chapter["reference"]["text"]);
 			Assert.EndsWith("for his name's sake. ", (string) chapter["content"].Single()["text"]);
 			Assert.Empty(Sermons("getTextForReference", new { reference = "nonsense", resource = new { id = "bible-kjv" }, options = new { } })["text"]["content"]);

@@ -733,9 +733,9 @@ namespace Shared.Api
 			var deserializedRichText = DigitalLibraryRichText.Serializer.ReadRichTextFromXml(richText);
 
 			// Chapter numbers, cross references, headings and translator notes are always removed.
-			// Verse numbers are removed unless VerseNumbers is true; null counts as false.
+			// Verse numbers are removed unless VerseNumbers is true; missing options or a null flag count as false.
 			var excludedFields = new List<string> { "chapternum", "crossref", "heading", "transnote" };
-			if (!options.VerseNumbers.GetValueOrDefault())
+			if (!(options?.VerseNumbers).GetValueOrDefault())
 				excludedFields.AddIfNotNull("versenum");
 			var excludeFieldsFilter = new RichTextExcludeFieldsFilter();
 			excludeFieldsFilter.Fields.AddRange(excludedFields);
