@@ -73,7 +73,7 @@ namespace Shared.Api
 		{
 			var documentInfo = m_documentManager.GetDocumentInfo(request.Id);
 			if (documentInfo == null)
-				return (ServiceResult<GetSermonRichTextContentResponseDto>) ServiceResult.Failure(ServiceErrors.CreateNotFound("Failed to find sermon document: " + request.Id));
+				return ServiceResult.Failure(ServiceErrors.CreateNotFound("Failed to find sermon document: " + request.Id));
 
 			var sermonDocument = (SermonDocument) documentInfo.Open();
 
@@ -98,7 +98,7 @@ namespace Shared.Api
 		{
 			var documentInfo = m_documentManager.GetDocumentInfo(request.Id);
 			if (documentInfo == null)
-				return (ServiceResult<GetPresenterContentResponseDto>) ServiceResult.Failure(ServiceErrors.CreateNotFound("Failed to find sermon document: " + request.Id));
+				return ServiceResult.Failure(ServiceErrors.CreateNotFound("Failed to find sermon document: " + request.Id));
 
 			var sermonDocument = (SermonDocument) documentInfo.Open();
 
@@ -134,7 +134,7 @@ namespace Shared.Api
 		{
 			var documentInfo = m_documentManager.GetDocumentInfo(request.Id);
 			if (documentInfo == null)
-				return (ServiceResult<GetSermonDocumentResponseDto>) ServiceResult.Failure(ServiceErrors.CreateNotFound("Failed to find sermon document: " + request.Id));
+				return ServiceResult.Failure(ServiceErrors.CreateNotFound("Failed to find sermon document: " + request.Id));
 
 			var sermonDocument = (SermonDocument) documentInfo.Open();
 			var content = sermonDocument.GetContent();
@@ -226,7 +226,7 @@ namespace Shared.Api
 				Log.Error(e, "Couldn't map sermon with id: " + request.Id + " " + e.Message);
 			}
 
-			return (ServiceResult<GetSermonDocumentResponseDto>) ServiceResult.Failure(ServiceErrors.CreateNotFound("Failed to find sermon document: " + request.Id));
+			return ServiceResult.Failure(ServiceErrors.CreateNotFound("Failed to find sermon document: " + request.Id));
 		}
 
 		public async Task<ServiceResult<SetSermonContentResponseDto>> SetSermonContentAsync(SetSermonContentRequestDto request, CancellationToken cancellationToken)
@@ -235,7 +235,7 @@ namespace Shared.Api
 			// The incoming content is mapped and replaces the stored content wholesale before
 			// saving; nothing from the previous content is merged in.
 			if (documentInfo == null)
-				return (ServiceResult<SetSermonContentResponseDto>) ServiceResult.Failure(ServiceErrors.CreateNotFound("Failed to find sermon document: " + request.Id));
+				return ServiceResult.Failure(ServiceErrors.CreateNotFound("Failed to find sermon document: " + request.Id));
 
 			var sermonDocument = (SermonDocument) documentInfo.Open();
 
@@ -251,11 +251,11 @@ namespace Shared.Api
 		{
 			var title = request.Title;
 			if (title == null)
-				return (ServiceResult<SetSermonTitleResponseDto>) ServiceResult.Failure(ServiceErrors.CreateInvalidRequest("Invalid sermon document title"));
+				return ServiceResult.Failure(ServiceErrors.CreateInvalidRequest("Invalid sermon document title"));
 
 			var documentInfo = m_documentManager.GetDocumentInfo(request.Id);
 			if (documentInfo == null)
-				return (ServiceResult<SetSermonTitleResponseDto>) ServiceResult.Failure(ServiceErrors.CreateNotFound("Failed to find sermon document: " + request.Id));
+				return ServiceResult.Failure(ServiceErrors.CreateNotFound("Failed to find sermon document: " + request.Id));
 			// The title is made unique against other documents before saving, so the stored title
 			// can differ from the one requested. Only null is rejected; an empty title is passed
 			// on.
@@ -331,7 +331,7 @@ namespace Shared.Api
 			// A preferred Bible is required because its milestone indexes pick the Bible data type
 			// used by the document search.
 			if (string.IsNullOrEmpty(request.PreferredBible))
-				return (ServiceResult<GetSermonDocumentsResponseDto>) ServiceResult.Failure(ServiceErrors.CreateInvalidRequest("Missing preferred bible resource id"));
+				return ServiceResult.Failure(ServiceErrors.CreateInvalidRequest("Missing preferred bible resource id"));
 
 			var filters = new List<SermonDocumentFacetFilter>();
 			if (request.Filters != null)
@@ -385,10 +385,10 @@ namespace Shared.Api
 			var bibleResource = m_libraryCatalog.GetResourceInfo(request.PreferredBible, new ResourceFieldSet(default(ResourceField), ResourceField.MilestoneIndexes, ResourceField.TitleTag));
 			// The first Bible data type among the resource's milestone indexes is used; it is null
 			// when none is a Bible type.
-			var bibleDataTypeMilestones = bibleResource.Value.MilestoneIndexes.Select(x => DataTypeManager.Instance.DataTypes[x.DataTypeName])
+			var bibleDataType = bibleResource.Value.MilestoneIndexes.Select(x => DataTypeManager.Instance.DataTypes[x.DataTypeName])
 				.OfType<BibleDataType>().FirstOrDefault();
 
-			var sermonDocumentService = new SermonDocumentService(m_documentManager, (SermonManager)m_documentManager.GetDocumentKindManager(SermonDocument.DocumentKind), bibleDataTypeMilestones, m_fieldServices);
+			var sermonDocumentService = new SermonDocumentService(m_documentManager, (SermonManager)m_documentManager.GetDocumentKindManager(SermonDocument.DocumentKind), bibleDataType, m_fieldServices);
 			var documents = await sermonDocumentService.GetSermonDocuments(dtoRequest, cancellationToken);
 
 			var sermons = new List<FlattenedSermonDto>();
@@ -410,13 +410,11 @@ namespace Shared.Api
 			var userId = InvariantConvert.TryParseInt32(m_documentManager.LogosUserId);
 			var userName = request.UserName;
 			if (string.IsNullOrEmpty(userName))
-				return (ServiceResult<CreateSermonDocumentsResponseDto>) ServiceResult.Failure(ServiceErrors.CreateInvalidRequest("Missing user name"));
+				return ServiceResult.Failure(ServiceErrors.CreateInvalidRequest("Missing user name"));
 
 			var autoPublishSettings = request.AutoPublishSettings;
 			if (autoPublishSettings == null)
-				return (ServiceResult<CreateSermonDocumentsResponseDto>) ServiceResult.Failure(ServiceErrors.CreateInvalidRequest("Missing auto publish settings"));
-
-			var autoPublishPreferences = autoPublishSettings;
+				return ServiceResult.Failure(ServiceErrors.CreateInvalidRequest("Missing auto publish settings"));
 
 			foreach (var documentInfoDto in request.Documents)
 			{
@@ -439,7 +437,7 @@ namespace Shared.Api
 					// Auto-publish info is derived from the existing info plus the request's
 					// preferences and the current user; userId comes from parsing the manager's
 					// user id and may therefore be null.
-					sermonContent.Info.AutoPublish = SermonMetadataUtility.GetAutoPublishInfo(sermonContent.Info, autoPublishPreferences.AuthorId, autoPublishPreferences.AuthorName, autoPublishPreferences.Active, userId, userName);
+					sermonContent.Info.AutoPublish = SermonMetadataUtility.GetAutoPublishInfo(sermonContent.Info, autoPublishSettings.AuthorId, autoPublishSettings.AuthorName, autoPublishSettings.Active, userId, userName);
 
 					// The author is only filled in when the imported content has none, so an
 					// author supplied by the caller is kept.
@@ -549,11 +547,9 @@ namespace Shared.Api
 
 					// don't resend changes from our plugin
 					m_ourEditedDocuments[new Guid(update.Id).ToLowerNoDashString()] = 0;
-					{
-						var content = await MapperUtility.Map(documentDto.Content);
-						document.SetContent(content);
-						document.Save();
-					}
+					var content = await MapperUtility.Map(documentDto.Content);
+					document.SetContent(content);
+					document.Save();
 					updatedDocuments.Add((update.Id, documentDto));
 				}
 			}
@@ -624,10 +620,10 @@ namespace Shared.Api
 		{
 			// The field is matched to SermonFieldAutoCompleteKind by name, ignoring case; an
 			// unknown or null field is reported as not found.
-			if (!Enum.TryParse(request.Field?.ToString(), ignoreCase: true, out SermonFieldAutoCompleteKind dto))
+			if (!Enum.TryParse(request.Field?.ToString(), ignoreCase: true, out SermonFieldAutoCompleteKind fieldKind))
 				return ServiceResult.Failure(ServiceErrors.CreateNotFound($"Invalid sermon field: {request.Field}"));
 			var result = await m_sermonWriterClient.GetSermonFieldAutoSuggestions(
-				dto,
+				fieldKind,
 				request.UserInput,
 				request.Language,
 				cancellationToken).ConfigureAwait(false);
@@ -697,12 +693,8 @@ namespace Shared.Api
 			DataTypeReference range;
 			if (!DataTypeUtility.TryCreateReferenceRange(referencePoint.FirstVerse, referencePoint.LastVerse, out range))
 				range = reference;
-			
-			var result = range as BibleReference;
-			if (result == null)
-				return null;
 
-			return result;
+			return range as BibleReference;
 		}
 
 		/// <summary>
