@@ -378,11 +378,11 @@ namespace Shared.Api
 				return Map(items);
 			}
 
-			var bibleDataType = new BibleDataType[] { CommonDataTypes.Bible }.CreateReadOnlyCollection();
-			var comparisonUtility = ComparisonUtility.CreateComparer<PassageListItem>((x, y) => ReferenceComparisonUtility.CompareReferences(x.Reference, y.Reference, bibleDataType));
+			var bibleDataTypes = new BibleDataType[] { CommonDataTypes.Bible }.CreateReadOnlyCollection();
+			var comparer = ComparisonUtility.CreateComparer<PassageListItem>((x, y) => ReferenceComparisonUtility.CompareReferences(x.Reference, y.Reference, bibleDataTypes));
 			// Sorts the caller's list in place; this is harmless because MapGroups builds a fresh
 			// list for each group.
-			items.Sort(comparisonUtility);
+			items.Sort(comparer);
 
 			return Map(items);
 		}
@@ -397,8 +397,8 @@ namespace Shared.Api
 
 		private static PassageListItem MapToPassageListItem(PassageListItemDto item)
 		{
-			var passageListItem = DataTypeUtility.TryLoadReference(item.Reference);
-			return passageListItem == null ? null : PassageListItem.CreateFromReference(passageListItem);
+			var reference = DataTypeUtility.TryLoadReference(item.Reference);
+			return reference == null ? null : PassageListItem.CreateFromReference(reference);
 		}
 
 		private static IEnumerable<PassageListItem> MapToPassageListItems(PassageListItemsGroupDto group)

@@ -58,9 +58,9 @@ namespace Shared.Api {
 
             // The title is made unique against other documents before it is assigned. Passing this
             // document's own Info lets it keep its current title unchanged on rename.
-            var newTitled = m_documentManager.GenerateUniqueDocumentTitle(title, prayerListDoc.Info);
+            var newTitle = m_documentManager.GenerateUniqueDocumentTitle(title, prayerListDoc.Info);
 
-            prayerListDoc.Title = newTitled;
+            prayerListDoc.Title = newTitle;
             // The timestamp must be updated before Save so that the persisted document and the
             // returned LastModified agree.
             prayerListDoc.UpdateLastModified();
@@ -81,9 +81,9 @@ namespace Shared.Api {
                 return ServiceResult.Failure<UpdatePrayerListResponseDto>(ServiceErrors.CreateNotFound($"Failed to find prayer list document: {request.Id}"));
 
             var prayerListDoc = (PrayerListDocument)prayerListDocInfo.Open();
-            var newTitled = m_documentManager.GenerateUniqueDocumentTitle(title, prayerListDoc.Info);
+            var newTitle = m_documentManager.GenerateUniqueDocumentTitle(title, prayerListDoc.Info);
 
-            prayerListDoc.Title = newTitled;
+            prayerListDoc.Title = newTitle;
             prayerListDoc.UpdateLastModified();
             prayerListDoc.Save();
 
