@@ -26,7 +26,6 @@ namespace Shared.Api {
             // "/res/ABC/xyz/12" gives "/", "res/", "ABC/", "xyz/", "12", which is five.
             if (uri.MatchesDomain("ref.ly") && uri.AbsolutePath.StartsWithOrdinal("/res/") && uri.Segments.Length == 5) {
                 string resourceId = Uri.UnescapeDataString(uri.Segments[2].TrimEnd('/'));
-                Uri.UnescapeDataString(uri.Segments[3].TrimEnd('/'));
 
                 // A non-numeric last segment yields a null offset; the link is still converted.
                 int? offset = uri.Segments[4].TryParseInt32();
@@ -50,7 +49,7 @@ namespace Shared.Api {
             var stopWords = StopListUtility.GetStopList(languageName);
             // With no stop list for the language, the words are returned unchanged.
             if (!stopWords.IsNullOrEmpty()) {
-                filteredWords = filteredWords.Where((string word) => !stopWords.Contains(word)).AsReadOnlyList();
+                filteredWords = filteredWords.Where(word => !stopWords.Contains(word)).AsReadOnlyList();
             }
             return ServiceResult.Success(new RemoveStopWordsResponseDto {
                 Words = filteredWords,
