@@ -152,7 +152,7 @@ namespace Torbevex.SermonsApi.Utility
 			foreach (var b in ListUtility.EmptyIfNull(content.Blocks))
 			{
 				int? parStyle = null;
-				double indentSize = c_baseFontSize;
+				double fontSize = c_baseFontSize;
 
 				int indent = b.Indent;
 				// Each indent level shifts the paragraph 34 points, so indent 2 starts at 68.
@@ -228,7 +228,7 @@ namespace Torbevex.SermonsApi.Utility
 					topMargin = s.Margin.GetValueOrDefault().Top;
 					// Only the top margin, size and boldness come from the heading style; a style
 					// without FontSize or FontBold leaves the block defaults.
-					indentSize = s.FontSize ?? indentSize;
+					fontSize = s.FontSize ?? fontSize;
 					bold = s.FontBold ?? bold;
 				}
 
@@ -296,7 +296,7 @@ namespace Torbevex.SermonsApi.Utility
 
 					var paragraphStyle = new RichTextParagraph();
 
-					if ((handout || question))
+					if (handout || question)
 					{
 						indentMargin += 8.0;
 						paragraphStyle.BackgroundColor = (question ? Color32.FromRgb(231, 250, 237) : (handout ? Color32.FromRgb(237, 246, 255) : new Color32()));
@@ -305,7 +305,7 @@ namespace Torbevex.SermonsApi.Utility
 					paragraphStyle.Padding = hasReference ? new RichTextFrameThickness(c_baseReferenceFontSize, c_baseReferenceFontSize, c_baseReferenceFontSize, c_baseReferenceFontSize) : new RichTextFrameThickness(0, 0, 0, 0);
 					paragraphStyle.BorderThickness = hasReference ? new RichTextFrameThickness(1, 0, 1, 1) : new RichTextFrameThickness(0, 0, 0, 0);
 					paragraphStyle.Margin = new RichTextFrameThickness(indentBase, topMargin, indentText, bottomMargin);
-					paragraphStyle.FontSize = indentSize;
+					paragraphStyle.FontSize = fontSize;
 					paragraphStyle.FontBold = bold ? true : (bool?)null;
 					paragraphStyle.FontColor = boxForeground;
 					paragraphStyle.TextIndent = indentMargin > 0 ? indentMargin : (double?)null;
@@ -318,7 +318,7 @@ namespace Torbevex.SermonsApi.Utility
 						// bullets and numbers get from their marker.
 						if (parStyle != null && indent > 0)
 							result.Add(new RichTextRun { Text = new string('\t', indent) });
-						result.AddRange(SermonBlockUtility.ConvertContentToRichText(b.Content, condensedQuestions ? SermonBlankRendering.Skip : SermonBlankRendering.RenderAsUnderscore, SermonHighlightRendering.SpacedHighlight, indentSize));
+						result.AddRange(SermonBlockUtility.ConvertContentToRichText(b.Content, condensedQuestions ? SermonBlankRendering.Skip : SermonBlankRendering.RenderAsUnderscore, SermonHighlightRendering.SpacedHighlight, fontSize));
 					}
 
 					if (question || handout)
